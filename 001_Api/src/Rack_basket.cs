@@ -1,0 +1,32 @@
+using UnityEngine;
+
+public class Rack_basket : MonoBehaviour {
+
+	public Sprite StandbySprite;
+	SpriteRenderer MainSpriteRenderer;
+
+	public Sprite HoldSprite;
+	public static int Rack_basket_flag = 0;
+	public GameObject zero;
+
+	void Start()
+	{
+	}
+
+	void OnMouseDown()
+	{
+		zero = GameObject.FindWithTag("Back_Top");
+		Rack_basket_flag=1;
+		SoundManager.Instance.PlaySE (21);
+		// The basket prefab replaces the whole back view, so the back wall and this target are
+		// both removed.
+		Instantiate(Resources.Load("Prefabs/Back_Rack_basket"),
+		            new Vector3(0f, 0f, 0f), Quaternion.identity);
+		Destroy (zero);
+		Destroy (this.gameObject);
+    }
+
+	void Update()
+	{
+	}
+}

@@ -1,0 +1,31 @@
+using UnityEngine;
+
+public class book_number_center : MonoBehaviour {
+
+	public static string stTarget;
+
+	void Start () {
+		stTarget = string.Empty;
+	}
+
+	void OnMouseDown (){
+		SoundManager.Instance.PlaySE (7);
+		transform.localScale = new Vector3 (1.1f, 1.1f, 1.1f);
+		// Empty means nothing typed since the last check; int.Parse would throw on it.
+		if (stTarget != string.Empty) {
+			int hoge = int.Parse (stTarget);
+			Debug.Log (stTarget);
+			if (hoge == 513820) {
+				FlagManager.Instance.flags [9] = true;
+				FindObjectOfType<FlagManager> ().Save ();
+				SoundManager.Instance.PlaySE (11);
+				Debug.Log("success");
+			}
+			// Cleared after every attempt, right or wrong, so the next check starts fresh.
+			stTarget = string.Empty;
+		}
+	}
+	void OnMouseUp (){
+		transform.localScale = new Vector3 (1.2f, 1.2f, 1.2f);
+	}
+}
