@@ -35,6 +35,7 @@ public class AdMobManager : MonoBehaviour
 
         // Initialize an InterstitialAd.
         this.interstitial = new InterstitialAd(adUnitId);
+        this.interstitial.OnAdClosed += HandleAdClosed;
 
         // Create an empty ad request.
         AdRequest request = new AdRequest.Builder().AddTestDevice(string.Empty).Build();

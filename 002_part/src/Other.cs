@@ -4,6 +4,8 @@ using UnityEngine;
 [Serializable]
 public partial class Other : MonoBehaviour
 {
+    public string ADFURIKUN_APPID;
+
     public Other()
     {
         ADFURIKUN_APPID = "********************";
