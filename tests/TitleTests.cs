@@ -33,16 +33,15 @@ public class TitleTests : PlayTest
 			+ "set Mute_on Sound_Mute_on.zero Mute_off\nset Mute_off Sound_Mute_off.zero Mute_on\n"
 			+ "add Key book_number_01\nwait 0.02");
 		Assert.Contains("music bgm0 at volume 1", Printed);
-		AudioSource music = SoundManager.Instance.GetComponent<AudioSource>();
 
 		Run("set BGM_toggle Toggle.isOn false\ncall BGM_toggle BGM_toggle.ChangeToggle");
-		Assert.Equal(0f, music.volume);
+		Assert.Contains("music bgm0 at volume 0", Printed);
 		Run("set SE_toggle Toggle.isOn false\ncall SE_toggle SE_toggle.ChangeToggle\ntap Key");
 		Assert.Contains("sound se7 at volume 0", Printed);
 
 		Run("call Mute_off Sound_Mute_off.ButtonPush\ntap Key");
 		Assert.Contains("sound se7 muted", Printed);
-		Assert.True(music.mute);
+		Assert.Contains("music bgm0 muted", Printed);
 		Assert.Equal(new Color(0, 0, 0, 1), Find("Mute_on").GetComponent<Image>().color);
 
 		Run("call Mute_on Sound_Mute_on.ButtonPush\ntap Key");

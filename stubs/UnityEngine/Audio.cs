@@ -1,5 +1,6 @@
 // Stands in for the game engine (not on these machines): audio only as SoundManager uses it. There
-// is no sound here: a play prints a line naming the clip and its volume, or that it is muted.
+// is no sound here: a play prints a line naming the clip and its volume, or that it is muted, and so
+// does a change of volume or mute while music plays.
 using System.Globalization;
 
 namespace UnityEngine
@@ -11,10 +12,32 @@ namespace UnityEngine
     public class AudioSource : Behaviour
     {
         public AudioClip clip;
-        public float volume = 1;
-        public bool mute;
         public bool loop;
         public bool isPlaying;
+        private float level = 1;
+        private bool muted;
+
+        public float volume
+        {
+            get { return level; }
+            set { Change(ref level, value); }
+        }
+
+        public bool mute
+        {
+            get { return muted; }
+            set { Change(ref muted, value); }
+        }
+
+        private void Change<T>(ref T setting, T value)
+        {
+            bool changed = !setting.Equals(value);
+            setting = value;
+            if (changed && isPlaying)
+            {
+                Report(clip, "music");
+            }
+        }
 
         public void Play()
         {
