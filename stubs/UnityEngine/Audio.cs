@@ -13,7 +13,7 @@ namespace UnityEngine
     {
         public AudioClip clip;
         public bool loop;
-        public bool isPlaying;
+        private bool playing;
         private float level = 1;
         private bool muted;
 
@@ -33,7 +33,7 @@ namespace UnityEngine
         {
             bool changed = !setting.Equals(value);
             setting = value;
-            if (changed && isPlaying)
+            if (changed && playing)
             {
                 Report(clip, "music");
             }
@@ -41,13 +41,13 @@ namespace UnityEngine
 
         public void Play()
         {
-            isPlaying = true;
+            playing = true;
             Report(clip, loop ? "music" : "sound");
         }
 
         public void Stop()
         {
-            isPlaying = false;
+            playing = false;
             Debug.Log((loop ? "music" : "sound") + " stopped: " + clip?.name);
         }
 
