@@ -223,8 +223,11 @@ namespace UnityEngine
             }
             GameObject source = original as GameObject ?? ((Component)original).gameObject;
             GameObject copy = CopyTree(source, source.name + "(Clone)");
-            copy.transform.position = position ?? source.transform.position;
-            copy.transform.eulerAngles = rotation?.eulerAngles ?? source.transform.eulerAngles;
+            if (position.HasValue)
+            {
+                copy.transform.position = position.Value;
+                copy.transform.eulerAngles = rotation.Value.eulerAngles;
+            }
             if (copy.activeInHierarchy)
             {
                 AwakeTree(copy);
