@@ -210,6 +210,10 @@ namespace UnityPlayer
                     line.Append(sprite == null ? "" : " sprite=" + sprite.name);
                     line.Append(string.IsNullOrEmpty(renderer.material?.name) ? "" : " material=" + renderer.material.name);
                 }
+                UnityEngine.UI.Image image = go.GetComponent<UnityEngine.UI.Image>();
+                line.Append(image == null ? "" : " color=" + image.color);
+                UnityEngine.UI.Toggle toggle = go.GetComponent<UnityEngine.UI.Toggle>();
+                line.Append(toggle == null ? "" : toggle.isOn ? " toggle=on" : " toggle=off");
                 Console.WriteLine(line);
             }
             Console.WriteLine("gui color " + (GUI.lastDrawn?.ToString() ?? "none"));
