@@ -128,10 +128,19 @@ public class ItemTests : PlayTest
 		Assert.Null(Find("Right_Button_active(Clone)"));
 		Assert.Null(Find("Item_Up_key_silver(Clone)"));
 
-		// The key's slot sets its flag without Active, so another selection stays.
-		Run("tap Silver\ntap Key");
+		// A tap on the other slot moves the one selection and its highlight there.
+		Run("tap Silver");
+		GameObject highlight = Find("Right_Button_active(Clone)");
+		Run("tap Key");
 		Assert.True(Flags[51]);
+		Assert.False(Flags[57]);
+		Assert.True(highlight == null);
+		highlight = Find("Right_Button_active(Clone)");
+		Run("tap Silver");
 		Assert.True(Flags[57]);
+		Assert.False(Flags[51]);
+		Assert.True(highlight == null);
+		Assert.NotNull(Find("Right_Button_active(Clone)"));
 
 		Flags[95] = true;
 		Run("tap Silver\ntap Silver");

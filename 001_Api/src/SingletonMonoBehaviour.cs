@@ -31,7 +31,8 @@ public class SingletonMonoBehaviour<T> : MonoBehaviour where T : MonoBehaviour
     protected void Awake()
     {
         //評価してインスタンスが入っていなかったら代入
-        if (instance == null)
+        // instance is already this one when Instance was read before this Awake.
+        if (instance == null || instance == this)
         {
             //this をTでキャストして代入
             instance = this as T;

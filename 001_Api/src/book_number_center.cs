@@ -11,9 +11,9 @@ public class book_number_center : MonoBehaviour {
 	void OnMouseDown (){
 		SoundManager.Instance.PlaySE (7);
 		transform.localScale = new Vector3 (1.1f, 1.1f, 1.1f);
-		// Empty means nothing typed since the last check; int.Parse would throw on it.
+		// Empty means nothing typed since the last check; an entry too long for an int counts as wrong.
 		if (stTarget != string.Empty) {
-			int hoge = int.Parse (stTarget);
+			int.TryParse (stTarget, out int hoge);
 			Debug.Log (stTarget);
 			if (hoge == 513820) {
 				FlagManager.Instance.flags [9] = true;

@@ -53,9 +53,7 @@ public class item01_ui_key : MonoBehaviour
                     Resources.Load("Prefabs/Right_Button_active"),
                 transform.position,
                     Quaternion.identity);
-                // This branch sets flag 51 directly rather than calling Active(51), unlike the
-                // branch above.
-                FlagManager.Instance.flags[51] = true;
+                FindObjectOfType<FlagManager>().Active(51);
             }
         }
     }

@@ -47,6 +47,8 @@ public class item01_ui_key_silver : MonoBehaviour {
 						Destroy (zero);
 						FlagManager.Instance.flags [57] = false;
 					} else {
+						zero = GameObject.FindWithTag ("Red");
+						Destroy (zero);
 						Instantiate ((Resources.Load ("Prefabs/Right_Button_active")), this.transform.position, Quaternion.identity);
 						FindObjectOfType<FlagManager> ().Active (57);
 					}
