@@ -22,8 +22,8 @@ public class Button_Rot_01 : MonoBehaviour {
 
 		if (FlagManager.Instance.flags [24] == false) {
 
-			// Resets only once the count is past 8, so the count runs 1 to 9 before it wraps.
-			if (n01 > 8) {
+			// Resets once the count is past 7, so the count runs 1 to 8, a full turn, before it wraps.
+			if (n01 > 7) {
             	n01 = 0;
 			}
 

@@ -20,8 +20,8 @@ public class Button_Rot_02 : MonoBehaviour {
 
 		if (FlagManager.Instance.flags [24] == false) {
 
-			// Resets only once the count is past 8, so the count runs 1 to 9 before it wraps.
-			if (n02 > 8) {
+			// Resets once the count is past 7, so the count runs 1 to 8, a full turn, before it wraps.
+			if (n02 > 7) {
 				n02 = 0;
 			}
 

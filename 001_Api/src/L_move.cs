@@ -58,19 +58,22 @@ public class L_move : MonoBehaviour
     IEnumerator Move()
     {
         float delay = 0.05f;
+        // This turn's stage is kept now, and the walls are looked up after the delay, so a second
+        // click during the wait turns on from the wall this one shows.
+        int stage = R_move.Stage % 4;
+        yield return new WaitForSeconds(delay);
+
         // Tags are looked up again on each move, so the fields point at whatever copies exist now.
         zero = GameObject.FindWithTag("Back_Top");
         one = GameObject.FindWithTag("Left_Top");
         two = GameObject.FindWithTag("Front_Top");
         three = GameObject.FindWithTag("Right_Top");
 
-        // Stage is read only after the delay, so any clicks during the wait are already counted.
-        yield return new WaitForSeconds(delay);
         R_move.Stage = R_move.Stage % 4;
         // The new Stage s spawns side s (Front, Right, Back, Left) and destroys the side after it,
         // which was the front before the turn. For example, stage 1 removes Back_Top and loads
         // Right_Top.
-        switch (R_move.Stage)
+        switch (stage)
         {
             case 0:
                 Destroy(three);

@@ -45,6 +45,12 @@ public class MoveManager : MonoBehaviour {
 
 		GameObject.FindWithTag ("admob").GetComponent<AdMobManager> ().displayInterstitial ();
 
+		// Each turn keeps its own stage, and the walls are looked up after the wait, so a second
+		// tap during it turns on from the wall this one shows.
+		int stage = Stage % 4;
+		// The short wait lets the interstitial call run before the scene objects are swapped.
+		yield return new WaitForSeconds (0.12f);
+
 		// Tags are looked up again because the wall objects are destroyed and rebuilt on every
 		// turn, so the references from Start go stale.
 		zero = GameObject.FindWithTag ("Front_Top");
@@ -52,13 +58,10 @@ public class MoveManager : MonoBehaviour {
 		two = GameObject.FindWithTag ("Back_Top");
 		three = GameObject.FindWithTag ("Left_Top");
 
-		// The short wait lets the interstitial call run before the scene objects are swapped.
-		yield return new WaitForSeconds (0.12f);
-
 		// Brings Stage back into 0..3, so 5 becomes wall 1; a negative Stage stays negative and
 		// matches no case.
 		Stage %= 4;
-		switch (Stage) {
+		switch (stage) {
 		// Each case destroys the wall that was showing before this turn, which here is the one
 		// numbered one lower, so wall 0 replaces wall 3.
 		case 0:
@@ -91,6 +94,9 @@ public class MoveManager : MonoBehaviour {
 
 		GameObject.FindWithTag ("admob").GetComponent<AdMobManager> ().displayInterstitial ();
 
+		int stage = Stage % 4;
+		yield return new WaitForSeconds (0.12f);
+
 		// Same mapping shifted by two, so each case destroys the wall one higher, the one reached
 		// by turning the other way.
 		zero = GameObject.FindWithTag ("Back_Top");
@@ -98,10 +104,8 @@ public class MoveManager : MonoBehaviour {
 		two = GameObject.FindWithTag ("Front_Top");
 		three = GameObject.FindWithTag ("Right_Top");
 
-		yield return new WaitForSeconds (0.12f);
-
 		Stage %= 4;
-		switch (Stage) {
+		switch (stage) {
 		case 0:
 			Destroy (three);
 			Instantiate (Resources.Load ("Prefabs/Front_Top"), new Vector3 (0, 0, 0), Quaternion.identity);

@@ -73,7 +73,7 @@ public class NumSprite : MonoBehaviour
 		}
 		set
 		{
-			this.showValue = dainyu;
+			this.showValue = value;
 			var val = value.ToString();
 			// numSpriteGird is null on the first draw; after that, the old digits are destroyed
 			// first so a shorter number leaves none behind.

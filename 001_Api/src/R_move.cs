@@ -47,17 +47,21 @@ public class R_move : MonoBehaviour
 	}
 	private IEnumerator Move()
 	{
+		// Each tap's turn keeps its own stage, and the walls are looked up after the wait, so a
+		// second tap during it turns on from the wall the first one shows.
+		int stage = Stage%4;
+		yield return new WaitForSeconds(0.05f);
+
 		//回転前の面情報をそのまま使うと、連続回転ができなくなるので、各スクリプトごとではなくここに書くことにした
 		zero = GameObject.FindWithTag("Front_Top");
 		one = GameObject.FindWithTag("Right_Top");
 		two = GameObject.FindWithTag("Back_Top");
 		three = GameObject.FindWithTag("Left_Top");
 
-		yield return new WaitForSeconds(0.05f);
 		Stage = Stage%4;
 		// The cycle runs Front, Right, Back, Left, Front. Each case destroys only the previous
 		// wall, e.g. Stage 2 removes Right and loads Back_Top.
-		switch(Stage)
+		switch(stage)
 		{
 			case 0:
 				Destroy (three);

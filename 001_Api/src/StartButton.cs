@@ -53,6 +53,7 @@ public class StartButton : MonoBehaviour
 	// ボタンが押されたら呼ばれる
 	public void OnClick()
 	{
+		if (nextScened) { return; }
 		SoundManager.Instance.PlaySE(19);
 
 		SoundManager.sceneflag = 0;
@@ -63,7 +64,7 @@ public class StartButton : MonoBehaviour
 			Instantiate (fadeManager);
 		}
 		SingletonMonoBehaviour<FadeManager>.Instance.LoadLevel (NextSceneName, 2f);
-		// Stops Update's input polling once the transition has begun.
+		// Stops Update's input polling and later clicks once the transition has begun.
 		nextScened = true;
 	}
 	public GameObject fadeManager;
