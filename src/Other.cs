@@ -19,14 +19,12 @@ public partial class Other : MonoBehaviour
     public virtual void ShowAdfurikunWallAd()
     {
         // Without an object named AdfurikunUtility that has the component, the click does nothing.
-        GameObject gameObject = GameObject.Find("AdfurikunUtility");
-        // Casting to UnityEngine.Object uses Unity's equality, which also treats destroyed objects
-        // as null.
-        if ((UnityEngine.Object)gameObject != (UnityEngine.Object)null)
+        GameObject utilityObject = GameObject.Find("AdfurikunUtility");
+        if (utilityObject != null)
         {
-            AdfurikunUtility component = gameObject.GetComponent<AdfurikunUtility>();
-            if ((UnityEngine.Object)component != (UnityEngine.Object)null)
-                component.showWallAd(this.gameObject);
+            AdfurikunUtility utility = utilityObject.GetComponent<AdfurikunUtility>();
+            if (utility != null)
+                utility.showWallAd(gameObject);
         }
     }
 
