@@ -75,37 +75,37 @@ public class NumSprite : MonoBehaviour
 		{
 			this.showValue = value;
 			var val = value.ToString();
-			// numSpriteGird is null on the first draw; after that, the old digits are destroyed
+			// numSpriteGrid is null on the first draw; after that, the old digits are destroyed
 			// first so a shorter number leaves none behind.
-			if (this.numSpriteGird != null) {
-				foreach (var item in this.numSpriteGird)
+			if (this.numSpriteGrid != null) {
+				foreach (var item in this.numSpriteGrid)
 				{
 					Destroy(item);
 				}
 			}
 			// Example: -12 becomes "-12", three sprites at x offsets 0, width and 2*width.
-			this.numSpriteGird = new GameObject[val.Length];
+			this.numSpriteGrid = new GameObject[val.Length];
 
-			for (var i = 0; i < this.numSpriteGird.Length; i++)
+			for (var i = 0; i < this.numSpriteGrid.Length; i++)
 			{
 				// スプライトを生成し、並べる位置は間隔を空ける
-				this.numSpriteGird[i] = Instantiate
+				this.numSpriteGrid[i] = Instantiate
 					(
 					this.showSprite,
 					this.transform.position + new Vector3(i * this.width, 0),
 					Quaternion.identity
 			);
 				// 生成したオブジェクトからコンポーネントを取得し、文字に対応するスプライトを渡して描画する
-				this.numSpriteGird[i].GetComponent<SpriteRenderer>().sprite =
+				this.numSpriteGrid[i].GetComponent<SpriteRenderer>().sprite =
 					dicSprite[val[i]];
 				// 生成したオブジェクトはNumSpriteの子オブジェクトにして管理する
-				this.numSpriteGird[i].transform.parent = transform;
+				this.numSpriteGrid[i].transform.parent = transform;
 			}
 		}
 	}
 
 	// 描画するスプライトの一時管理用
-	private GameObject[] numSpriteGird;
+	private GameObject[] numSpriteGrid;
 
 	// 文字 : Spriteの辞書
 	private Dictionary<char, Sprite> dicSprite;

@@ -13,9 +13,9 @@ public class book_number_center : MonoBehaviour {
 		transform.localScale = new Vector3 (1.1f, 1.1f, 1.1f);
 		// Empty means nothing typed since the last check; an entry too long for an int counts as wrong.
 		if (stTarget != string.Empty) {
-			int.TryParse (stTarget, out int hoge);
+			int.TryParse (stTarget, out int code);
 			Debug.Log (stTarget);
-			if (hoge == 513820) {
+			if (code == 513820) {
 				FlagManager.Instance.flags [9] = true;
 				FindObjectOfType<FlagManager> ().Save ();
 				SoundManager.Instance.PlaySE (11);
